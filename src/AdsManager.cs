@@ -111,6 +111,7 @@ public class AdsManager : MonoBehaviour
 		else
 		{
 			Advertisement.Show();
+			RequestInterstitial();
 		}
 	}
 	public void HandleAdInterstitialClose(object sender, EventArgs args)
@@ -157,6 +158,7 @@ public class AdsManager : MonoBehaviour
 			rewardView.Show();
 			return true;
 		}
+		RequestReward();
 		return false;
 	}
 }

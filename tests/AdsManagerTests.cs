@@ -40,18 +40,20 @@ public class AdsManagerTests
 	[Fact]
 	public void InterstitialIsReloadedAndFallsBackToUnityAds()
 	{
-		AdsManager manager = Wake();
-		Assert.Equal($"interstitial shown: {manager.interstitialID}\n", Output(manager.ShowInterstitial));
+		AdsManager manager = Wake("interstitialID=");
+		manager.interstitialID = "id";
+		Assert.Equal("Unity Ads video shown\n", Output(manager.ShowInterstitial));
+		Assert.Equal("interstitial shown: id\n", Output(manager.ShowInterstitial));
 		Assert.True(manager.isInterstitialReady);
-		Assert.Equal("Unity Ads video shown\n", Output(Wake("interstitialID=").ShowInterstitial));
 	}
 
 	[Fact]
 	public void RewardIsGivenOnlyWhenLoaded()
 	{
-		AdsManager manager = Wake();
+		AdsManager manager = Wake("rewardID=");
+		manager.rewardID = "id";
+		Assert.False(manager.ShowReward());
 		Assert.True(manager.ShowReward());
 		Assert.True(manager.rewardGet && !manager.rewardInShow && manager.isRewardReady);
-		Assert.False(Wake("rewardID=").ShowReward());
 	}
 }
